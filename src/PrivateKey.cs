@@ -1,0 +1,5 @@
+namespace Wellenor.Cryption {
+    internal class PrivateKey {
+        public const string Key = "PLACEHOLDER-KEY-0123456789ABCDEF";
+    }
+}
