@@ -18,12 +18,12 @@ namespace Wellenor.Cryption {
         public string DecipheringContent(string encryptionContent, string strkey) {
             byte[] key = Encoding.UTF8.GetBytes(strkey);
             //Set Rijndael symmetric encryption algorithm
-            RijndaelManaged myRijndael = new RijndaelManaged();
+            using RijndaelManaged myRijndael = new RijndaelManaged();
             myRijndael.Key = key;
             myRijndael.Mode = CipherMode.ECB;
             myRijndael.Padding = PaddingMode.PKCS7;
             //Decrypt string
-            ICryptoTransform decryptor = myRijndael.CreateDecryptor();
+            using ICryptoTransform decryptor = myRijndael.CreateDecryptor();
             byte[] encryptedData = Convert.FromBase64String(encryptionContent);
             byte[] originalData = decryptor.TransformFinalBlock(encryptedData, 0, encryptedData.Length);
             return Encoding.UTF8.GetString(originalData);

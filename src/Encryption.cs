@@ -17,13 +17,13 @@ namespace Wellenor.Cryption {
         public string EncipheringContent(string cryptionContent, string strkey) {
             byte[] key = Encoding.UTF8.GetBytes(strkey);
             //Set Rijndael symmetric encryption algorithm
-            RijndaelManaged myRijndael = new RijndaelManaged();
+            using RijndaelManaged myRijndael = new RijndaelManaged();
             myRijndael.Key = key;
             myRijndael.Mode = CipherMode.ECB;
             myRijndael.Padding = PaddingMode.PKCS7;
 
             //Encrypt string
-            ICryptoTransform encryptor = myRijndael.CreateEncryptor();
+            using ICryptoTransform encryptor = myRijndael.CreateEncryptor();
             byte[] originalData = UTF8Encoding.UTF8.GetBytes(cryptionContent);
             byte[] encryptedData = encryptor.TransformFinalBlock(originalData, 0, originalData.Length);
             return Convert.ToBase64String(encryptedData, 0, encryptedData.Length);
